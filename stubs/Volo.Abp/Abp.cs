@@ -1,4 +1,5 @@
 // Stand-in for the ABP framework (Volo.Abp), which no registry here serves.
+#pragma warning disable CS9113
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -118,10 +119,7 @@ namespace Volo.Abp.VirtualFileSystem
 
 namespace Volo.Abp.Localization
 {
-    public class LocalizationResourceNameAttribute(string name) : Attribute
-    {
-        public string Name { get; } = name;
-    }
+    public class LocalizationResourceNameAttribute(string name) : Attribute;
 
     public class AbpLocalizationOptions
     {
